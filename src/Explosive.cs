@@ -24,12 +24,12 @@ public class Explosive : MonoBehaviour
             if (hp)
             {
                 hp.TakeDamage(blastDamage);
-                return;
+                continue;
             }
             if (col.GetComponent<DestroyOnCollide>())
             {
                 Destroy(col.gameObject);
-                return;
+                continue;
             }
             var expl = col.GetComponent<Explosive>();
             if (expl && expl.chain)

@@ -38,4 +38,19 @@ public class Tests
         Assert.False(hp);
     }
 
+    [Fact]
+    public void BlastHitsAllInRadius()
+    {
+        var hps = new[] { -1f, 1, 3, 9 }.Select(Put<HP>).ToArray();
+        var destroyOnCollide = Put<DestroyOnCollide>(0.5f);
+        var chained = Put<Explosive>(1.5f);
+        var unchained = Put<Explosive>(-1.5f);
+        var bomb = Put<Explosive>(0);
+        (bomb.blastRadius, bomb.blastDamage, chained.blastRadius, chained.blastDamage, chained.chain) = (2, 1, 2, 1, true);
+        GameObject.Destroy(bomb.gameObject);
+        GameObject.EndFrame();
+        Assert.Equal(new[] { 4f, 3f, 4f, 5f }, hps.Select(hp => hp.currentHP));
+        Assert.False(destroyOnCollide || chained);
+        Assert.True(unchained);
+    }
 }
