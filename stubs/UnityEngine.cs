@@ -29,15 +29,15 @@ public class GameObject : Object
 
     public GameObject(string name) => this.name = name;
     public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); return c; }
-    public void SendMessage(string method) => components.FindAll(c => c.gameObject == this)
-        .ForEach(c => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(c, null));
+    internal List<Component> Components => components.FindAll(c => c.gameObject == this);
+    public void SendMessage(string method) => Components.ForEach(c => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(c, null));
 }
 
 public class Component : Object
 {
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
-    public T GetComponent<T>() => components.Where(c => c.gameObject == gameObject).OfType<T>().FirstOrDefault();
+    public T GetComponent<T>() => gameObject.Components.OfType<T>().FirstOrDefault();
 }
 
 public class Transform { public Vector3 position, localScale; }
